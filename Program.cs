@@ -1,4 +1,3 @@
-// Does the engine's part: builds the scene, then steps the scripts and physics on typed keys.
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
@@ -22,18 +21,19 @@ Collider Sphere(float x, float z)
 
 // The engine calls the scripts' private messages by name.
 void Send(object script, string message, params object[] args) =>
-    script.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(script, args);
+    script.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(script, args);
 
 Send(player, "Start");
 Send(goal, "Start");
 string line;
 while ((line = Console.ReadLine()) != null)
 {
-    // A line holds its keys for 10 steps of 0.02 s; they go down in the first.
-    Input.held = line.Split().ToHashSet();
+    // Keys go down in a frame with no fixed step, then are held for 10 steps of 0.02 s.
+    Input.held = Input.down = line.Split().ToHashSet();
+    Send(player, "Update");
+    Input.down = new();
     for (int step = 0; step < 10; step++)
     {
-        Input.down = step == 0 ? Input.held : new();
         Send(player, "FixedUpdate");
         rb.velocity.y -= 9.81f * 0.02f;
         p += rb.velocity * 0.02f;
